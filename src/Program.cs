@@ -20,6 +20,7 @@ namespace SetMemDiv
             if (!bGet)
             {
                 Console.WriteLine("GetSystemMemoryDivision FAIL!");
+                return;
             }
 
             // Converts 20 MB into a page count, because the setter takes pages rather than bytes.
