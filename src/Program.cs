@@ -16,8 +16,7 @@ namespace SetMemDiv
             long ramPages;
             long pageSize;
             // Reads the page size that the division below needs.
-            bool bGet = GetSystemMemoryDivision(out storePages, out ramPages, out pageSize);
-            if (!bGet)
+            if (!GetSystemMemoryDivision(out storePages, out ramPages, out pageSize))
             {
                 Console.WriteLine("GetSystemMemoryDivision FAIL!");
                 return;
